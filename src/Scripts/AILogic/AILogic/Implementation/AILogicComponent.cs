@@ -1,0 +1,11 @@
+namespace AILogic.Implementation {
+
+    #region
+
+    using AILogic.Interface;
+
+    #endregion
+
+    public class AILogicComponent : IAILogic {
+    }
+}

@@ -1,0 +1,5 @@
+namespace AILogic.Interface {
+
+    public interface IAILogic {
+    }
+}

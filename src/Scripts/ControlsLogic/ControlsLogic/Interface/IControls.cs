@@ -1,0 +1,5 @@
+namespace ControlsLogic.Interface {
+
+    public interface IControls {
+    }
+}

@@ -1,0 +1,7 @@
+namespace DamageSystem.Base {
+
+    public class HealthProperty : IHealthProperty {
+
+        public float Health { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace DamageSystem.Base {
+
+    public interface IHealthProperty {
+
+        float Health { get; set; }
+    }
+}

@@ -1,0 +1,5 @@
+namespace Facade.Interface {
+
+    public interface IFacade {
+    }
+}

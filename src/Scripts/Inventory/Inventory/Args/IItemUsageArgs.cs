@@ -1,0 +1,5 @@
+namespace Inventory.Args {
+
+    public interface IItemUsageArgs {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Inventory.ItemTypes {
+
+    public interface IWeapon : IItem {
+
+        int Ammo { get; set; }
+    }
+}

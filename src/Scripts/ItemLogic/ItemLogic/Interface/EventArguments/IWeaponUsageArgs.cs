@@ -1,0 +1,5 @@
+namespace ItemLogic.Interface.EventArguments {
+
+    public interface IWeaponUsageArgs : global::Inventory.Args.IItemUsageArgs {
+    }
+}

@@ -1,0 +1,5 @@
+namespace ItemLogic.Interface {
+
+    public interface IItemLogic {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Level.Interface {
+
+    public interface ILevel {
+
+        void LoadLevel(int numberOfLevel);
+
+        void LoadLevel(string levelName);
+    }
+}

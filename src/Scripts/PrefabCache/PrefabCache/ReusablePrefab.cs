@@ -1,0 +1,11 @@
+namespace PrefabCache {
+
+    #region
+
+    using UnityEngine;
+
+    #endregion
+
+    public class ReusablePrefab : MonoBehaviour {
+    }
+}

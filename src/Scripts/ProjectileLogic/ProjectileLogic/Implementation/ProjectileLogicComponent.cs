@@ -1,0 +1,11 @@
+namespace ProjectileLogic.Implementation {
+
+    #region
+
+    using ProjectileLogic.Interface;
+
+    #endregion
+
+    public class ProjectileLogicComponent : IProjectileLogic {
+    }
+}

@@ -1,0 +1,5 @@
+namespace ProjectileLogic.Interface {
+
+    public interface IProjectileLogic {
+    }
+}

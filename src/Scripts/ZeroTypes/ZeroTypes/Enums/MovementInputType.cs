@@ -1,0 +1,11 @@
+namespace ZeroTypes.Enums {
+
+    public enum MovementInputType {
+
+        Left,
+
+        Right,
+
+        Stop
+    }
+}
