@@ -1,4 +1,4 @@
-// Plays Unity's part: sets the main camera and starts the core as a scene would.
+// Plays Unity's part: sets the main camera and starts the core.
 using UnityAdapter;
 using UnityEngine;
 

@@ -95,11 +95,13 @@ namespace Tests {
             camera.LateUpdate();
             Assert.Equal((new Vector3(2.5f, 0.5f, -2.5f), new Vector3(7.5f, -0.5f, 2.5f)), (camera.transform.position, camera.transform.forward));
             Core.CameraStopFollow();
-            Core.ShakeCamera(new Vector3(1, 0, 0), 0.25f);
-            camera.LateUpdate();
+            Core.ShakeCamera(new Vector3(1, 0, 0), 0.5f);
             camera.LateUpdate();
             Input.mousePosition = new Vector3(1, 1, 0);
             Assert.Equal(new Vector3(4.5f, 1.5f, -2.5f), Core.PlayerAimPosition);
+            camera.LateUpdate();
+            camera.LateUpdate();
+            Assert.Equal(new Vector3(2.5f, 0.5f, -2.5f), camera.transform.position);
         }
 
         [Fact]

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: only the members the core calls, no rendering, physics or frame loop.
+// A plain stand-in for the Unity engine: the members the core calls; no rendering, physics or frame loop.
 namespace UnityEngine {
 
     #region
@@ -47,7 +47,7 @@ namespace UnityEngine {
 
         public GameObject(string name) => this.name = name;
 
-        public Transform transform { get; } = new Transform();
+        public Transform transform { get; } = new();
 
         public bool activeSelf { get; private set; } = true;
 

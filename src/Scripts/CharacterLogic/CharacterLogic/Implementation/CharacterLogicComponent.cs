@@ -22,7 +22,7 @@ namespace CharacterLogic.Implementation {
 
         public bool PlayerCharacterAlive {
 
-            get { return this.character != null && this.character.CharacterHealthProperty.Health > 0; }
+            get { return this.character?.CharacterHealthProperty.Health > 0; }
         }
 
         public ICharacter PlayerCharacterInstance {
