@@ -25,7 +25,7 @@ namespace PrefabCache {
 
         public ReusablePrefab Instantiate(ReusablePrefab prefab, Vector3 position, Quaternion rotation) {
             var cached = this.instances.GetValueOrDefault(prefab) ?? (this.instances[prefab] = new());
-            var instance = cached.FirstOrDefault(reusable => !reusable.gameObject.activeSelf);
+            var instance = cached.FirstOrDefault(reusable => reusable != null && !reusable.gameObject.activeSelf);
             if (instance == null) {
                 cached.Add(instance = Object.Instantiate(prefab, position, rotation));
             }
